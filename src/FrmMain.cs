@@ -19,7 +19,7 @@ namespace GPSPeek
         /// Resolved once per process from the working directory, which may differ from
         /// Application.StartupPath used for the log file.
         /// </summary>
-        private static readonly string strCurrDir = Directory.GetCurrentDirectory();
+        private static readonly string strCurrDir = System.IO.Directory.GetCurrentDirectory();
         private static readonly string strINIFn = Path.Combine(strCurrDir, "GPSPeek.ini");
 
 
