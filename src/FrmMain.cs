@@ -132,6 +132,7 @@ namespace GPSPeek
                 // Get the selected file name
                 lblPicName.Text = openFileDialog.FileName;
             }
+            openFileDialog.Dispose();
 
             // Check if the selected file exists and is an image file
             if (File.Exists (lblPicName.Text))
@@ -143,7 +144,9 @@ namespace GPSPeek
                 try
                 {
                     // Display the image in a PictureBox control
+                    Image imgPrev = pictureBox1.Image;
                     pictureBox1.Image = Image.FromFile (lblPicName.Text);
+                    imgPrev?.Dispose();
                 }
                 catch (Exception MyExc)
                 {
