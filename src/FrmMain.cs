@@ -46,9 +46,8 @@ namespace GPSPeek
             // Update the title bar text
             Text = strMsg;
 
-            // Must run before lblPicName is set below, since it fills strLPN; 1 matches the READ
-            // constant, and any other value does nothing.
-            ProcessINI(1);  // Read operation
+            // Must run before lblPicName is set below, since it fills strLPN.
+            ProcessINI(READ);  // Read operation
 
             // Display the last-used image path, if any
             lblPicName.Text = strLPN;
@@ -266,9 +265,9 @@ namespace GPSPeek
             // Capture last picture name chosen
             strLPN = lblPicName.Text;
 
-            // 2 matches WRITE; the file is overwritten with the single LastPicture line, so any
-            // other lines it held are lost.
-            ProcessINI(2);  // Write operation
+            // The file is overwritten with the single LastPicture line, so any other lines it
+            // held are lost.
+            ProcessINI(WRITE);  // Write operation
 
             Close();
         }   // BtnQuit_Click
